@@ -1,0 +1,25 @@
+using UnityEngine;
+using Xunit;
+
+public class ScriptTests
+{
+	// One frame as the engine runs it: these keys held, then Update.
+	static void Frame(MonoBehaviour script, string keys)
+	{
+		Input.lastKeys = Input.keys;
+		Input.keys = keys;
+		script.SendMessage("Update");
+	}
+
+	[Fact]
+	public void KeysMoveAndTurnThePlayer()
+	{
+		var player = new Player1Movement { turnRate = 90 };
+		Time.deltaTime = 1;
+		Frame(player, "W");
+		Frame(player, "Q");
+		Frame(player, "WR");
+		Assert.Equal("(-100, 100, 100)", player.transform.position.ToString());
+		Assert.Equal("(-1, 0, 0)", player.transform.forward.ToString());
+	}
+}
