@@ -70,7 +70,7 @@ public class Player1Movement : MonoBehaviour {
 			rigidbody.angularVelocity = Vector3.zero;
 			// Keeps the current heading but drops pitch and roll, so the character stands upright
 			// again.
-			transform.rotation = Quaternion.LookRotation(transform.forward,Vector3.up);
+			transform.rotation = Quaternion.LookRotation(new Vector3(transform.forward.x,0,transform.forward.z),Vector3.up);
 		}
 	}
 

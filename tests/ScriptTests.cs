@@ -22,4 +22,19 @@ public class ScriptTests
 		Assert.Equal("(-100, 100, 100)", player.transform.position.ToString());
 		Assert.Equal("(-1, 0, 0)", player.transform.forward.ToString());
 	}
+
+	[Fact]
+	public void XStandsThePlayerUpright()
+	{
+		var player = new Player1Movement();
+		var (transform, rigidbody) = (player.transform, player.rigidbody);
+		transform.Rotate(30, 90, 20);
+		rigidbody.velocity = rigidbody.angularVelocity = Vector3.up;
+		Player1Movement.moveable = false;
+		Frame(player, "WQX");
+		Frame(player, "WQX");
+		Player1Movement.moveable = true;
+		Assert.Equal("(0, 3, 0) (1, 0, 0) (0, 1, 0) (0, 0, 0) (0, 0, 0)",
+			$"{transform.position} {transform.forward} {transform.up} {rigidbody.velocity} {rigidbody.angularVelocity}");
+	}
 }
