@@ -22,7 +22,7 @@ public class Texturedmap : MonoBehaviour
 					// layer 1 to layer 2.
 					terraincolor=Vector3.Lerp(terraincolor,new Vector3(0,0,1),(height-0.5f)*2);
 				}else{
-					terraincolor=Vector3.Lerp(terraincolor,new Vector3(1,0,0),height*2);
+					terraincolor=Vector3.Lerp(new Vector3(1,0,0),terraincolor,height*2);
 				}
 				// Scales to unit length, so (0.5,0.5,0) becomes about (0.707,0.707,0).
 				terraincolor.Normalize();
