@@ -5,13 +5,13 @@ using UnityEngine;
 if (args is ["terrain", .. var words])
 {
 	int n = words.Length;
-	var data = new TerrainData { alphamapWidth = n, alphamapHeight = 1, alphamapLayers = 3, heights = new float[n, 1] };
+	var data = new TerrainData { alphamapWidth = n, alphamapHeight = 1, alphamapLayers = 3, size = Vector3.up * 600, heights = new float[n, 1] };
 	for (int i = 0; i < n; i++)
 		data.heights[i, 0] = float.Parse(words[i]);
 	Terrain.activeTerrain = new Terrain { terrainData = data };
 	new Texturedmap().SendMessage("Start");
 	for (int i = 0; i < n; i++)
-		Console.WriteLine($"{words[i]}: {new Vector3(data.alphamaps[i, 0, 0], data.alphamaps[i, 0, 1], data.alphamaps[i, 0, 2])}");
+		Console.WriteLine($"{words[i]}: {new Vector3(data.alphamaps[0, i, 0], data.alphamaps[0, i, 1], data.alphamaps[0, i, 2])}");
 	return;
 }
 

@@ -9,13 +9,13 @@ public class Texturedmap : MonoBehaviour
 		TerrainData terrainData = Terrain.activeTerrain.terrainData;
 		// The third dimension must hold at least three layers, because each pixel writes indices 0
 		// to 2.
-		float[,,] map = new float[terrainData.alphamapWidth,terrainData.alphamapHeight,terrainData.alphamapLayers];
+		float[,,] map = new float[terrainData.alphamapHeight,terrainData.alphamapWidth,terrainData.alphamapLayers];
 		// for each pixel in the alphamap...
 		for (int y = 0; y < terrainData.alphamapHeight; y++)
 		{
 			for (int x = 0; x < terrainData.alphamapWidth; x++)
 			{
-				float height = terrainData.GetHeight(x,y);
+				float height = terrainData.GetHeight(x,y)/terrainData.size.y;
 				Vector3 terraincolor=new Vector3(0,1,0);
 				if(height>0.5){
 					// Lerp clamps t to 0..1. For example, height 0.75 gives t 0.5, halfway from
@@ -24,11 +24,11 @@ public class Texturedmap : MonoBehaviour
 				}else{
 					terraincolor=Vector3.Lerp(new Vector3(1,0,0),terraincolor,height*2);
 				}
-				// Scales to unit length, so (0.5,0.5,0) becomes about (0.707,0.707,0).
-				terraincolor.Normalize();
-				map[x,y,0]=terraincolor.x;
-				map[x,y,1]=terraincolor.y;
-				map[x,y,2]=terraincolor.z;
+				// Scales the weights to sum to one.
+				terraincolor*=1/(terraincolor.x+terraincolor.y+terraincolor.z);
+				map[y,x,0]=terraincolor.x;
+				map[y,x,1]=terraincolor.y;
+				map[y,x,2]=terraincolor.z;
 			}
 		}
 		

@@ -30,7 +30,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 a, Vector3 b) => (N)a + (N)b;
 		public static Vector3 operator *(Vector3 a, float f) => (N)a * f;
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => N.Lerp(a, b, Math.Clamp(t, 0, 1));
-		public void Normalize() => this = N.Normalize(this);
 		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 		public static implicit operator N(Vector3 v) => new(v.x, v.y, v.z);
 		public static implicit operator Vector3(N v) => new(v.X, v.Y, v.Z);
@@ -78,17 +77,18 @@ namespace UnityEngine
 	public class TerrainData
 	{
 		public int alphamapWidth, alphamapHeight, alphamapLayers;
-		// [x, y] and [x, y, layer], in the scripts' own order.
+		public Vector3 size;
+		// heights[x, y] from 0 to 1 of size.y; alphamaps[y, x, layer].
 		public float[,] heights;
 		public float[,,] alphamaps;
-		public float GetHeight(int x, int y) => heights[x, y];
+		public float GetHeight(int x, int y) => heights[x, y] * size.y;
 		public void SetAlphamaps(int x, int y, float[,,] map)
 		{
-			alphamaps ??= new float[alphamapWidth, alphamapHeight, alphamapLayers];
+			alphamaps ??= new float[alphamapHeight, alphamapWidth, alphamapLayers];
 			for (int i = 0; i < map.GetLength(0); i++)
 				for (int j = 0; j < map.GetLength(1); j++)
 					for (int layer = 0; layer < map.GetLength(2); layer++)
-						alphamaps[x + i, y + j, layer] = map[i, j, layer];
+						alphamaps[y + i, x + j, layer] = map[i, j, layer];
 		}
 	}
 }

@@ -44,6 +44,6 @@ public class ScriptTests
 		var output = new System.IO.StringWriter();
 		System.Console.SetOut(output);
 		typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "terrain", "0", "0.49", "0.5", "2" } });
-		Assert.Equal("0: (1, 0, 0)\n0.49: (0.02, 1, 0)\n0.5: (0, 1, 0)\n2: (0, 0, 1)\n", output.ToString());
+		Assert.Equal("0: (1, 0, 0)\n0.49: (0.02, 0.98, 0)\n0.5: (0, 1, 0)\n2: (0, 0, 1)\n", output.ToString());
 	}
 }
